@@ -51,7 +51,8 @@ namespace CorporateScreenSaver.SlideShow
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Błąd otwarcia pliku.", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                // After this return the image, the attributes and the timer are all still null.
+                // After this return the image, the attributes and the timer are all still null, so
+                // DrawImageZwykly counts the slide as finished and Dispose has nothing to free.
                 return;
             }
             //ustalenie współrzędnych bitmapy
@@ -406,6 +407,7 @@ namespace CorporateScreenSaver.SlideShow
        public bool DrawImageZwykly(PaintEventArgs e)
 
         {
+            if (newImage == null) { return true; }
             // While brightening with gamma above 8 nothing is drawn, so the form keeps its
             // background for the first 12 ticks.
             if ((currEfekt != Efekt.Rozjasnienie)|| (Gamma <= 8))
@@ -460,6 +462,7 @@ namespace CorporateScreenSaver.SlideShow
 
         public void Dispose()
         {
+            if (newImage == null) { return; }
             tmInvalidator.Dispose();
             newImage.Dispose();
            
