@@ -49,8 +49,7 @@ namespace CorporateScreenSaver
             }
             catch (Exception)
             {
-                // Pusty, nieosiągalny albo niebędący RSS adres: pokaz idzie bez wiadomości.
-                headlines.Clear();
+                // An empty, unreachable or non-RSS address leaves the pictures without news.
             }
             ShowNextSlide();
         }

@@ -1,5 +1,5 @@
 using System.Reflection;
-using System.Threading.Tasks;
+using System.Threading;
 using Xunit;
 
 namespace CorporateScreenSaver.Tests
@@ -10,8 +10,11 @@ namespace CorporateScreenSaver.Tests
         public void PreviewArgumentExitsAtOnce()
         {
             MethodInfo main = typeof(Program).GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static);
+            Thread thread = new Thread(() => main.Invoke(null, new object[] { new[] { "/p" } }));
+            thread.IsBackground = true;
+            thread.Start();
 
-            Assert.True(Task.Run(() => main.Invoke(null, new object[] { new[] { "/p" } })).Wait(5000));
+            Assert.True(thread.Join(5000));
         }
     }
 }
