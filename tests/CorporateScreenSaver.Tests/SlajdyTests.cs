@@ -7,61 +7,59 @@ using Xunit;
 
 namespace CorporateScreenSaver.Tests
 {
-    public class SlajdyTests
+    public class SlajdyTests : IDisposable
     {
-        private static string WidePicture()
+        private readonly string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
+        private readonly Form form = new Form { FormBorderStyle = FormBorderStyle.None, Size = new Size(1280, 1024) };
+        private readonly Bitmap screen = new Bitmap(1280, 1024);
+        private readonly Graphics graphics;
+
+        public SlajdyTests()
         {
-            string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".png");
             ScreenSaverFormTests.SavePicture(path, Color.White, 1920, 1080);
-            return path;
+            graphics = Graphics.FromImage(screen);
+            graphics.Clear(Color.Black);
         }
 
-        private static Form Screen1280x1024()
+        public void Dispose()
         {
-            return new Form { FormBorderStyle = FormBorderStyle.None, Size = new Size(1280, 1024) };
+            graphics.Dispose();
+            screen.Dispose();
+            form.Dispose();
+            File.Delete(path);
+        }
+
+        private bool Paint(Slajdy slide)
+        {
+            return slide.DrawImageZwykly(new PaintEventArgs(graphics, form.ClientRectangle));
         }
 
         [Fact]
         public void EachEffectEnds()
         {
-            string path = WidePicture();
-            using (Form form = Screen1280x1024())
-            using (Bitmap screen = new Bitmap(1280, 1024))
-            using (Graphics graphics = Graphics.FromImage(screen))
+            foreach (Slajdy.Efekt efekt in Enum.GetValues(typeof(Slajdy.Efekt)))
             {
-                foreach (Slajdy.Efekt efekt in Enum.GetValues(typeof(Slajdy.Efekt)))
-                {
-                    Slajdy slide = new Slajdy(efekt, form, path, 5);
-                    int paints = 1;
-                    while (!slide.DrawImageZwykly(new PaintEventArgs(graphics, form.ClientRectangle)) && paints < 2000) { paints++; }
-                    Assert.True(paints < 2000, efekt + " did not end");
-                    slide.Dispose();
-                }
+                Slajdy slide = new Slajdy(efekt, form, path, 5);
+                int paints = 1;
+                while (!Paint(slide) && paints < 2000) { paints++; }
+                Assert.True(paints < 2000, efekt + " did not end");
+                slide.Dispose();
             }
-            File.Delete(path);
         }
 
         [Fact]
         public void APictureLargerThanTheFormIsFittedAndCentred()
         {
-            string path = WidePicture();
-            using (Form form = Screen1280x1024())
-            using (Bitmap screen = new Bitmap(1280, 1024))
-            using (Graphics graphics = Graphics.FromImage(screen))
-            {
-                graphics.Clear(Color.Black);
-                Slajdy slide = new Slajdy(Slajdy.Efekt.BrakEfektow, form, path, 5);
-                slide.DrawImageZwykly(new PaintEventArgs(graphics, form.ClientRectangle));
-                slide.Dispose();
+            Slajdy slide = new Slajdy(Slajdy.Efekt.BrakEfektow, form, path, 5);
+            Paint(slide);
+            slide.Dispose();
 
-                int top = 0, bottom = 1023, left = 0, right = 1279;
-                while (screen.GetPixel(640, top).R < 128) { top++; }
-                while (screen.GetPixel(640, bottom).R < 128) { bottom--; }
-                while (screen.GetPixel(left, 512).R < 128) { left++; }
-                while (screen.GetPixel(right, 512).R < 128) { right--; }
-                Assert.Equal(new Rectangle(0, 152, 1280, 720), Rectangle.FromLTRB(left, top, right + 1, bottom + 1));
-            }
-            File.Delete(path);
+            int top = 0, bottom = 1023, left = 0, right = 1279;
+            while (screen.GetPixel(640, top).R < 128) { top++; }
+            while (screen.GetPixel(640, bottom).R < 128) { bottom--; }
+            while (screen.GetPixel(left, 512).R < 128) { left++; }
+            while (screen.GetPixel(right, 512).R < 128) { right--; }
+            Assert.Equal(new Rectangle(0, 152, 1280, 720), Rectangle.FromLTRB(left, top, right + 1, bottom + 1));
         }
     }
 }
