@@ -1,4 +1,3 @@
-using System.Text;
 using System.Collections.Generic;
 using System.IO;
 using System.Xml;
@@ -36,7 +35,7 @@ namespace CorporateScreenSaver.Rss
 
             XmlNode rssNode = xmlNode.SelectSingleNode("rss");
             
-            XmlNodeList nodes = rssNode.ChildNodes;
+            XmlNodeList nodes = rssNode.SelectNodes("channel");
             foreach (XmlNode node in nodes)
             {
                 RssChannel channel = new RssChannel(node);
@@ -54,10 +53,9 @@ namespace CorporateScreenSaver.Rss
             try
             {
                 byte[] data = webClient.DownloadData(uri);
-                string str = Encoding.Default.GetString(data);
                 xdoc = new XmlDocument();
                 xdoc.XmlResolver = null;
-                xdoc.LoadXml(str);
+                xdoc.Load(new MemoryStream(data));
                 return new RssFeed(xdoc);
             }
             catch { }

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Text;
 using System.Xml;
 using CorporateScreenSaver.Rss;
 using Xunit;
@@ -22,11 +23,13 @@ namespace CorporateScreenSaver.Tests
             Assert.Equal(2, channel.Items.Count);
         }
 
-        [Fact]
-        public void FromUriReadsAFeedFile()
+        [Theory]
+        [InlineData("utf-8")]
+        [InlineData("iso-8859-2")]
+        public void FromUriReadsAFeedFileInItsDeclaredEncoding(string encoding)
         {
             string path = Path.GetTempFileName();
-            File.WriteAllText(path, Feed);
+            File.WriteAllBytes(path, Encoding.GetEncoding(encoding).GetBytes(Feed.Replace("utf-8", encoding)));
 
             RssFeed feed = RssFeed.FromUri(new System.Uri(path).AbsoluteUri);
 
