@@ -33,8 +33,10 @@ namespace CorporateScreenSaver.SlideShow
         #region Destruktor
         public void Destructor()
         {
+            if (newImage == null) { return; }
             newImage.Dispose();
             tmInvalidator.Dispose();
+            ImgAtrybuty.Dispose();
         }
         #endregion
         #region Konstruktor z parametrami
@@ -80,12 +82,12 @@ namespace CorporateScreenSaver.SlideShow
 
             //kiedy obraz jest wiekszy niż wymiary okna to trzeba go zmniejszyc odpowiednio do wymiaru.
             bool zmniejszono = false;
-            // Both sides overflow, and the side with more pixels of overflow is fitted to the
-            // form. On 1280x1024 with 1920x1080, X = -320 and Y = -28, so width becomes 1280,
+            // Both sides overflow, and a picture wider in aspect than the form is fitted to its
+            // width, any other to its height. On 1280x1024 with 1920x1080, width becomes 1280,
             // height 1280/1.778 = 720 and Y = (1024-720)/2 = 152.
             if (destRect1.X < 0 && destRect1.Y < 0)
             {
-                if (destRect1.X < destRect1.Y)
+                if (wh > Convert.ToDouble(ParentForm.Width) / Convert.ToDouble(ParentForm.Height))
                 {
                     destRect1.X = 0;
                     destRect1.Width = ParentForm.Width;
@@ -141,26 +143,26 @@ namespace CorporateScreenSaver.SlideShow
             {
                 case Efekt.Przesuw:
                     random = new Random();
-                    EfektPrzesuw = (Kierunki)random.Next(1, 8);
+                    EfektPrzesuw = (Kierunki)random.Next(1, 9);
                     if (EfektPrzesuw == 0) { EfektPrzesuw = Kierunki.Prawo; }
                     InitVarPrzesuw(EfektPrzesuw);
                     break;
                 case Efekt.Rozjasnienie:
                     // In GDI+ a gamma above 1 darkens the picture. Rozjasnij lowers it to 1 by 1
-                    // per tick down to 4, then by 0.5, which takes 22 ticks, about one second at
-                    // 45 ms.
+                    // per tick down to 4, then by 0.5, and ends on the tick after gamma 1 is set,
+                    // which takes 23 ticks, about one second at 45 ms.
                     Gamma = 20;
                     ImgAtrybuty.SetGamma(20);                    
                     break;
                 case Efekt.Rozciagniecie:
                     random = new Random();
-                    EfektRozciagniecie = (Kierunki)random.Next(1, 4);
+                    EfektRozciagniecie = (Kierunki)random.Next(1, 5);
                     if (EfektRozciagniecie == 0) { EfektRozciagniecie = Kierunki.Dol; }
                     InitVarRozciagniecie(EfektRozciagniecie);
                     break;                    
                 case Efekt.Odslona:
                     random = new Random();
-                    EfektOdslona = (Kierunki)random.Next(1, 4);
+                    EfektOdslona = (Kierunki)random.Next(1, 5);
                     if (EfektOdslona == 0) { EfektOdslona = Kierunki.Dol; }
                     InitVarOdslona(EfektOdslona);                    
                     break;
@@ -366,8 +368,8 @@ namespace CorporateScreenSaver.SlideShow
                     CzarnyProstokat.Height = CzarnyProstokat.Height - 4;
                     break;
                 case Kierunki.Dol:
-                    if (CzarnyProstokat.X >= ParentForm.Height) { koniec = true; }
-                    CzarnyProstokat.X = CzarnyProstokat.X + 4;
+                    if (CzarnyProstokat.Y >= ParentForm.Height) { koniec = true; }
+                    CzarnyProstokat.Y = CzarnyProstokat.Y + 4;
                     break;
                 default:
                     break;
@@ -379,7 +381,7 @@ namespace CorporateScreenSaver.SlideShow
         {           
             if (Gamma > 4) { Gamma = Gamma - 1; }
             else { Gamma = Gamma - 0.5f; }
-            if (Gamma <= 1) { return true; }
+            if (Gamma < 1) { return true; }
             ImgAtrybuty.SetGamma(Gamma);
             return false;
         }
@@ -465,6 +467,7 @@ namespace CorporateScreenSaver.SlideShow
             if (newImage == null) { return; }
             tmInvalidator.Dispose();
             newImage.Dispose();
+            ImgAtrybuty.Dispose();
            
         }
 

@@ -16,7 +16,7 @@ namespace CorporateScreenSaver.Tests
 
         public SlajdyTests()
         {
-            ScreenSaverFormTests.SavePicture(path, Color.White, 1920, 1080);
+            ScreenSaverFormTests.SavePicture(path, Color.Silver, 1920, 1080);
             graphics = Graphics.FromImage(screen);
             graphics.Clear(Color.Black);
         }
@@ -48,8 +48,21 @@ namespace CorporateScreenSaver.Tests
         }
 
         [Fact]
-        public void APictureLargerThanTheFormIsFittedAndCentred()
+        public void BrighteningEndsAtThePicturesOwnColours()
         {
+            Slajdy slide = new Slajdy(Slajdy.Efekt.Rozjasnienie, form, path, 5);
+            Color shown = Color.Empty;
+            for (int paints = 0; paints < 2000 && !Paint(slide); paints++) { shown = screen.GetPixel(640, 512); }
+            slide.Dispose();
+            Assert.Equal(Color.Silver.ToArgb(), shown.ToArgb());
+        }
+
+        [Theory]
+        [InlineData(1920, 1080, 0, 152, 1280, 720)]
+        [InlineData(2000, 1700, 37, 0, 1205, 1024)]
+        public void APictureLargerThanTheFormIsFittedAndCentred(int width, int height, int x, int y, int fittedWidth, int fittedHeight)
+        {
+            ScreenSaverFormTests.SavePicture(path, Color.Silver, width, height);
             Slajdy slide = new Slajdy(Slajdy.Efekt.BrakEfektow, form, path, 5);
             Paint(slide);
             slide.Dispose();
@@ -59,7 +72,7 @@ namespace CorporateScreenSaver.Tests
             while (screen.GetPixel(640, bottom).R < 128) { bottom--; }
             while (screen.GetPixel(left, 512).R < 128) { left++; }
             while (screen.GetPixel(right, 512).R < 128) { right--; }
-            Assert.Equal(new Rectangle(0, 152, 1280, 720), Rectangle.FromLTRB(left, top, right + 1, bottom + 1));
+            Assert.Equal(new Rectangle(x, y, fittedWidth, fittedHeight), Rectangle.FromLTRB(left, top, right + 1, bottom + 1));
         }
     }
 }
