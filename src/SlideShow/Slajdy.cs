@@ -60,11 +60,8 @@ namespace CorporateScreenSaver.SlideShow
             //ustalenie współrzędnych bitmapy
             x = 0;
             y = 0;
-            double wh = 1.333333;           
             // Aspect ratio used to rescale; a 1920x1080 picture gives about 1.778.
-            wh = Convert.ToDouble(newImage.Width) / Convert.ToDouble(newImage.Height) ;
-            width = 0;
-            height = 0;
+            double wh = Convert.ToDouble(newImage.Width) / Convert.ToDouble(newImage.Height) ;
             
             //ustalenie współrzędnych prostokątów
             destRect1.X = (form.Width - newImage.Width) / 2;
@@ -152,7 +149,7 @@ namespace CorporateScreenSaver.SlideShow
                     // per tick down to 4, then by 0.5, and ends on the tick after gamma 1 is set,
                     // which takes 23 ticks, about one second at 45 ms.
                     Gamma = 20;
-                    ImgAtrybuty.SetGamma(20);                    
+                    ImgAtrybuty.SetGamma(Gamma);                    
                     break;
                 case Efekt.Rozciagniecie:
                     random = new Random();
