@@ -45,8 +45,7 @@ namespace CorporateScreenSaver
         /// </summary>
         static void ShowOptions()
         {
-            OptionsForm formOptions = new OptionsForm();
-            Application.Run(formOptions);
+            Application.Run(new OptionsForm());
         }
 
         /// <summary>
@@ -54,8 +53,7 @@ namespace CorporateScreenSaver
         /// </summary>
         static void ShowScreenSaver()
         {
-            ScreenSaverForm screenSaverForm = new ScreenSaverForm();
-            Application.Run(screenSaverForm);            
+            Application.Run(new ScreenSaverForm());
         }
     }
 }

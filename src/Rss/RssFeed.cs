@@ -16,7 +16,7 @@ namespace CorporateScreenSaver.Rss
         /// <summary>
         /// Gets a list of channels this RSS feed refers to. It is usually just 1 channel.
         /// </summary>
-        public System.Collections.Generic.IList<RssChannel> Channels
+        public IList<RssChannel> Channels
         {
             get { return channels.AsReadOnly(); }
         }
@@ -60,8 +60,7 @@ namespace CorporateScreenSaver.Rss
             }
             catch { }
 
-            Stream stream = webClient.OpenRead(uri);
-            using (stream)
+            using (Stream stream = webClient.OpenRead(uri))
             {
                 TextReader tr = new StreamReader(stream);
                 XmlTextReader xmlReader = new XmlTextReader(tr);
